@@ -2216,6 +2216,11 @@ namespace ColorEffects
                 // gives "jpeg80". If no id matches, the current selection stays.
                 fileOutputId = string.Format("jpeg{0}", task.jpegQuality);
             }
+            else if (task.formatConvert == FormatConvert.NONE)
+            {
+                // NONE is the combo id "default" (変換しない).
+                fileOutputId = "default";
+            }
             else
             {
                 // Other formats use the lower-case enum name, which must equal the combo ids

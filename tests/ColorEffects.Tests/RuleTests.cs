@@ -125,6 +125,19 @@ namespace ColorEffects.Tests
 		}
 
 		[Fact]
+		public void restoringSettingsSelectsTheKeptFormat()
+		{
+			string dir;
+			using (var form = Ui.open(out dir))
+			{
+				var fileType = Ui.get<ComboBox>(form, "comboBoxFileType");
+				fileType.SelectedIndex = 4;
+				Ui.call(form, "restoreSettingsFromTask", new TaskSettings { formatConvert = FormatConvert.NONE });
+				Assert.Equal("変換しない", fileType.Text);
+			}
+		}
+
+		[Fact]
 		public void cloneCopiesSettingsIntoItsOwnFileListAndWatermark()
 		{
 			var task = new TaskSettings { colorH = 30, watermarkImage = new Bitmap(2, 2) };
