@@ -638,7 +638,7 @@ namespace ColorEffects
                 // Invoke on the UI thread.
                 listViewFiles.Invoke(new MethodInvoker(delegate { 
                     //処理中を表示
-                    listViewFiles.Items[threadCount * i + task.threadNumber].SubItems[1].Text = "処理中";
+                    listViewFiles.Items[threadCount * i + task.threadNumber].SubItems[2].Text = "処理中";
                 }));
 
                 // FromFile keeps the file open until the image is disposed, which happens right
@@ -754,7 +754,7 @@ namespace ColorEffects
 
                 listViewFiles.Invoke(new MethodInvoker(delegate { 
                     //結果を表示
-                    listViewFiles.Items[threadCount * i + task.threadNumber].SubItems[1].Text = status;
+                    listViewFiles.Items[threadCount * i + task.threadNumber].SubItems[2].Text = status;
 
                 }));
 

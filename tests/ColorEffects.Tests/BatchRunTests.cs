@@ -199,6 +199,26 @@ namespace ColorEffects.Tests
 		}
 
 		[Fact]
+		public void statusIsShownInTheStatusColumn()
+		{
+			string dir;
+			using (var form = Ui.open(out dir))
+			{
+				var list = Ui.get<ListView>(form, "listViewFiles");
+				var file = Ui.image(Path.Combine(dir, "a.png"), 4, 4, Color.Red);
+				Ui.drop(list, file);
+				Ui.get<TextBox>(form, "textBoxDest").Text = Directory.CreateDirectory(Path.Combine(dir, "out")).FullName;
+
+				var done = Ui.answer("OK");
+				Ui.click(Ui.get<Button>(form, "buttonProcess"));
+				Ui.waitUntil(() => done.form != null);
+
+				Assert.Equal(file, list.Items[0].SubItems[1].Text);
+				Assert.Equal("成功", list.Items[0].SubItems[2].Text);
+			}
+		}
+
+		[Fact]
 		public void cancelStopsEachWorkerAfterTheFileItHasBegun()
 		{
 			string dir;
