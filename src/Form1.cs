@@ -292,12 +292,6 @@ namespace ColorEffects
                 return;
             }
 
-            buttonProcess.Text = "キャンセル";
-            isBusy = true;
-            buttonAddFile.Enabled = false;
-            buttonAddFolder.Enabled = false;
-            buttonClear.Enabled = false;
-
             // Workers from the previous run are disposed and rebuilt each time, so handlers are
             // never attached twice.
             for (int i = 0; i < workers.Count; i++)
@@ -324,9 +318,15 @@ namespace ColorEffects
                 completeCount = 0;
 
                 TaskSettings task = createTaskSettings();
-                // validateTask throws with a user message. The catch below shows it, but the
-                // buttons have already been disabled and isBusy set above.
+                // validateTask throws with a user message, which the catch below shows. The
+                // window turns busy only after the settings pass, so it stays ready for another try.
                 validateTask(task);
+
+                buttonProcess.Text = "キャンセル";
+                isBusy = true;
+                buttonAddFile.Enabled = false;
+                buttonAddFolder.Enabled = false;
+                buttonClear.Enabled = false;
 
                 List<TaskSettings> _tasks = new List<TaskSettings>();
 

@@ -176,6 +176,32 @@ namespace ColorEffects.Tests
 		}
 
 		[Fact]
+		public void windowIsReadyForAnotherTryAfterAWrongSetting()
+		{
+			string dir;
+			using (var form = Ui.open(out dir))
+			{
+				Ui.drop(Ui.get<ListView>(form, "listViewFiles"), Ui.image(Path.Combine(dir, "a.png"), 4, 4, Color.Red));
+				var dest = Ui.get<TextBox>(form, "textBoxDest");
+				var process = Ui.get<Button>(form, "buttonProcess");
+				dest.Text = Path.Combine(dir, "missing");
+
+				var refused = Ui.answer("OK");
+				Ui.click(process);
+				Assert.Equal("保存先のフォルダーが存在しません。", refused.text);
+				Assert.Equal("実行", process.Text);
+				Assert.True(new[] { "buttonAddFile", "buttonAddFolder", "buttonClear" }.All(b => Ui.get<Button>(form, b).Enabled));
+
+				dest.Text = Directory.CreateDirectory(Path.Combine(dir, "missing")).FullName;
+				var done = Ui.answer("OK");
+				Ui.click(process);
+				Ui.waitUntil(() => done.form != null);
+				Assert.Equal("完了しました。", done.text);
+				Assert.True(File.Exists(Path.Combine(dest.Text, "a.png")));
+			}
+		}
+
+		[Fact]
 		public void keptFormatIsSavedBesideEachSourceUnderItsOwnExtension()
 		{
 			string dir;
