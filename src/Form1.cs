@@ -891,8 +891,9 @@ namespace ColorEffects
 
             }
 
-            // Rotation and flips are merged into one RotateFlipType by OR-ing the enum members,
-            // then applied in a single RotateFlip call.
+            // Rotation and flips are merged into one RotateFlipType that turns first and then
+            // flips, then applied in a single RotateFlip call. The turn is the member's value 0 to
+            // 3 in quarter turns, and RotateNoneFlipX adds a horizontal flip after it.
             if (task.rotate != 0 || task.flipH || task.flipV)
             {
 
@@ -913,8 +914,8 @@ namespace ColorEffects
 
                 if (task.flipH && task.flipV)
                 {
-                    // Flipping both ways equals a 180° turn.
-                    rotateFlip = rotateFlip | RotateFlipType.Rotate180FlipNone;
+                    // Flipping both ways equals a 180° turn, added to the rotation.
+                    rotateFlip = (RotateFlipType)(((int)rotateFlip + 2) % 4);
                 }
                 else if (task.flipH)
                 {
@@ -922,8 +923,8 @@ namespace ColorEffects
                 }
                 else if (task.flipV)
                 {
-                    // Rotate180FlipX is the same as a vertical flip.
-                    rotateFlip = rotateFlip | RotateFlipType.Rotate180FlipX;
+                    // A vertical flip is a 180° turn followed by a horizontal flip.
+                    rotateFlip = (RotateFlipType)(((int)rotateFlip + 2) % 4) | RotateFlipType.RotateNoneFlipX;
                 }
 
                 img.RotateFlip(rotateFlip);

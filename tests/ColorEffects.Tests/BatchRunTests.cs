@@ -75,6 +75,23 @@ namespace ColorEffects.Tests
 		}
 
 		[Fact]
+		public void rotationWithFlipsTurnsFirstThenFlips()
+		{
+			string dir;
+			using (var form = Ui.open(out dir))
+			{
+				var turned = (Bitmap)form.processTask(square(50, 20), new TaskSettings { rotate = 270, flipV = true });
+				Assert.Equal(new Size(20, 50), turned.Size);
+				Assert.Equal(Color.Black.ToArgb(), turned.GetPixel(1, 1).ToArgb());
+				Assert.Equal(Color.White.ToArgb(), turned.GetPixel(18, 48).ToArgb());
+
+				var unchanged = (Bitmap)form.processTask(square(50, 20), new TaskSettings { rotate = 180, flipH = true, flipV = true });
+				Assert.Equal(new Size(50, 20), unchanged.Size);
+				Assert.Equal(Color.Black.ToArgb(), unchanged.GetPixel(1, 1).ToArgb());
+			}
+		}
+
+		[Fact]
 		public void colourAdjustmentsChangeEachPixel()
 		{
 			string dir;
