@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -20,7 +21,7 @@ namespace ColorEffects.Tests
 	static class Ui
 	{
 		const BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-		static readonly System.Collections.Generic.List<Form> answered = new System.Collections.Generic.List<Form>();
+		static readonly List<Form> answered = new List<Form>();
 
 		public static Form1 open(out string desktop)
 		{
@@ -82,17 +83,20 @@ namespace ColorEffects.Tests
 		{
 			var answer = new Answer();
 			Form seen = null;
-			var timer = new System.Windows.Forms.Timer { Interval = 300 };
+			var seenAt = DateTime.Now;
+			var timer = new System.Windows.Forms.Timer { Interval = 100 };
 			timer.Tick += (sender, e) =>
 			{
-				// A dialog is answered one tick after it is first seen: Mono's file dialog hangs
-				// when it closes while it still makes thumbnails of the files shown.
 				var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !answered.Contains(f));
-				if (dialog == null || dialog != seen)
+				if (dialog != seen)
 				{
 					seen = dialog;
-					return;
+					seenAt = DateTime.Now;
 				}
+				// Mono's file dialog, the one with a file list, hangs when it closes while it still
+				// makes thumbnails of the files shown, so it is given time to finish them.
+				if (dialog == null || DateTime.Now - seenAt < TimeSpan.FromSeconds(dialog.Controls.OfType<ListView>().Any() ? 1.5 : 0.2))
+					return;
 				timer.Dispose();
 				answered.Add(dialog);
 				var message = dialog.GetType().GetField("msgbox_text", all);
