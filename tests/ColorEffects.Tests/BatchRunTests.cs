@@ -34,6 +34,12 @@ namespace ColorEffects.Tests
 			return bmp;
 		}
 
+		/// <summary>The top-left pixel of a processed one-colour image.</summary>
+		static Color pixel(Form1 form, TaskSettings task, Color color)
+		{
+			return ((Bitmap)form.processTask(filled(color), task)).GetPixel(0, 0);
+		}
+
 		static void near(Color expected, Color actual)
 		{
 			var channels = new[] { expected.A - actual.A, expected.R - actual.R, expected.G - actual.G, expected.B - actual.B };
@@ -97,17 +103,16 @@ namespace ColorEffects.Tests
 			string dir;
 			using (var form = Ui.open(out dir))
 			{
-				Func<TaskSettings, Color, Color> pixel = (task, color) => ((Bitmap)form.processTask(filled(color), task)).GetPixel(0, 0);
 				var orange = Color.FromArgb(200, 100, 50);
 
-				near(orange, pixel(new TaskSettings { flipV = false }, orange));
-				near(Color.FromArgb(55, 155, 205), pixel(new TaskSettings { flipV = false, invertColor = true }, orange));
-				near(Color.FromArgb(124, 124, 124), pixel(new TaskSettings { flipV = false, grayScale = true }, orange));
-				near(Color.FromArgb(255, 100, 0), pixel(new TaskSettings { flipV = false, colorR = 100, colorB = -60 }, orange));
-				near(Color.FromArgb(50, 200, 100), pixel(new TaskSettings { flipV = false, colorH = 120 }, orange));
-				near(Color.FromArgb(200, 200, 200), pixel(new TaskSettings { flipV = false, colorS = -1 }, orange));
-				near(Color.FromArgb(186, 186, 186), pixel(new TaskSettings { flipV = false, gamma = 2.2 }, Color.FromArgb(128, 128, 128)));
-				near(Color.FromArgb(254, 254, 254), pixel(new TaskSettings { flipV = false, contrast = 64 }, Color.FromArgb(191, 191, 191)));
+				near(orange, pixel(form, new TaskSettings { flipV = false }, orange));
+				near(Color.FromArgb(55, 155, 205), pixel(form, new TaskSettings { flipV = false, invertColor = true }, orange));
+				near(Color.FromArgb(124, 124, 124), pixel(form, new TaskSettings { flipV = false, grayScale = true }, orange));
+				near(Color.FromArgb(255, 100, 0), pixel(form, new TaskSettings { flipV = false, colorR = 100, colorB = -60 }, orange));
+				near(Color.FromArgb(50, 200, 100), pixel(form, new TaskSettings { flipV = false, colorH = 120 }, orange));
+				near(Color.FromArgb(200, 200, 200), pixel(form, new TaskSettings { flipV = false, colorS = -1 }, orange));
+				near(Color.FromArgb(186, 186, 186), pixel(form, new TaskSettings { flipV = false, gamma = 2.2 }, Color.FromArgb(128, 128, 128)));
+				near(Color.FromArgb(254, 254, 254), pixel(form, new TaskSettings { flipV = false, contrast = 64 }, Color.FromArgb(191, 191, 191)));
 			}
 		}
 
@@ -117,13 +122,12 @@ namespace ColorEffects.Tests
 			string dir;
 			using (var form = Ui.open(out dir))
 			{
-				Func<TaskSettings, Color, Color> pixel = (task, color) => ((Bitmap)form.processTask(filled(color), task)).GetPixel(0, 0);
 				var orange = Color.FromArgb(200, 100, 50);
 
-				near(Color.FromArgb(131, 200, 100, 50), pixel(new TaskSettings { flipV = false, luminanceAlpha = true }, orange));
-				Assert.Equal(0, pixel(new TaskSettings { flipV = false, invertAlpha = true }, orange).A);
+				near(Color.FromArgb(131, 200, 100, 50), pixel(form, new TaskSettings { flipV = false, luminanceAlpha = true }, orange));
+				Assert.Equal(0, pixel(form, new TaskSettings { flipV = false, invertAlpha = true }, orange).A);
 				Ui.get<PictureBox>(form, "pictureBoxOverlayColor").BackColor = Color.Lime;
-				near(Color.Lime, pixel(new TaskSettings { flipV = false, overlayEnabled = true }, orange));
+				near(Color.Lime, pixel(form, new TaskSettings { flipV = false, overlayEnabled = true }, orange));
 
 				var twoTones = new Bitmap(4, 1);
 				twoTones.SetPixel(0, 0, Color.FromArgb(40, 40, 40));
