@@ -222,9 +222,10 @@ namespace ColorEffects
         {
             // Locking as Format32bppArgb gives 4 bytes per pixel in B, G, R, A order in memory,
             // whatever the file's own format was. The stride is then width * 4, so every 4 bytes
-            // of the buffer are one pixel with no row padding.
+            // of the buffer are one pixel with no row padding. The pixels are only read, so the
+            // lock is ReadOnly, which also lets indexed-colour sources such as a GIF be converted.
             BitmapData srcBmpData = bmp.LockBits(new Rectangle(Point.Empty, bmp.Size)
-                                                , ImageLockMode.ReadWrite, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                                                , ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
             // The buffer covers stride times height. The pixel loops in replaceColor step by 4 and
             // treat i / 4 as the pixel number, which holds only because the 32bpp stride has no
             // padding.

@@ -266,6 +266,27 @@ namespace ColorEffects.Tests
 		}
 
 		[Fact]
+		public void gifSourceIsConvertedToPng()
+		{
+			string dir;
+			using (var form = Ui.open(out dir))
+			{
+				var list = Ui.get<ListView>(form, "listViewFiles");
+				Ui.drop(list, Ui.image(Path.Combine(dir, "d.gif"), 4, 4, Color.Black));
+				Ui.get<TextBox>(form, "textBoxDest").Text = Directory.CreateDirectory(Path.Combine(dir, "out")).FullName;
+				Ui.get<ComboBox>(form, "comboBoxFileType").SelectedIndex = 1;
+
+				var done = Ui.answer("OK");
+				Ui.click(Ui.get<Button>(form, "buttonProcess"));
+				Ui.waitUntil(() => done.form != null);
+
+				Assert.Equal("成功", list.Items[0].SubItems[2].Text);
+				using (var result = new Bitmap(Path.Combine(dir, "out", "d.png")))
+					Assert.Equal(Color.Black.ToArgb(), result.GetPixel(2, 2).ToArgb());
+			}
+		}
+
+		[Fact]
 		public void cancelStopsEachWorkerAfterTheFileItHasBegun()
 		{
 			string dir;
