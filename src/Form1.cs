@@ -876,8 +876,12 @@ namespace ColorEffects
             if (checkBoxUnderlayEnabled.Checked)
             {
                 Bitmap bmp2 = new Bitmap(img.Width, img.Height);
-                // The resolution is copied so the DPI saved with the file stays the same.
-                bmp2.SetResolution(img.HorizontalResolution, img.VerticalResolution);
+                // The resolution is copied, where img has one, so the DPI saved with the file stays
+                // the same.
+                if (img.HorizontalResolution > 0 && img.VerticalResolution > 0)
+                {
+                    bmp2.SetResolution(img.HorizontalResolution, img.VerticalResolution);
+                }
 
                 using (Graphics g = Graphics.FromImage(bmp2))
                 {

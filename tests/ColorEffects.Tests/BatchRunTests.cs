@@ -141,6 +141,18 @@ namespace ColorEffects.Tests
 		}
 
 		[Fact]
+		public void underlayFillsTransparentPixels()
+		{
+			string dir;
+			using (var form = Ui.open(out dir))
+			{
+				Ui.get<CheckBox>(form, "checkBoxUnderlayEnabled").Checked = true;
+				Ui.get<PictureBox>(form, "pictureBoxUnderlayColor").BackColor = Color.Lime;
+				Assert.Equal(Color.Lime.ToArgb(), pixel(form, new TaskSettings { flipV = false }, Color.Transparent).ToArgb());
+			}
+		}
+
+		[Fact]
 		public void watermarkIsPlacedAtItsAnchorWithOffsetScaleAndOpacity()
 		{
 			string dir;
