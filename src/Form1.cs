@@ -867,8 +867,8 @@ namespace ColorEffects
             }
 
             // The colour work runs after resizing, so it handles the smaller pixel count when
-            // shrinking.
-            Bitmap replaced = new Bitmap(replaceColor(img, pictureBoxOverlayColor.BackColor, task));
+            // shrinking. replaceColor returns a new bitmap, which is used as it is.
+            Image replaced = replaceColor(img, pictureBoxOverlayColor.BackColor, task);
             img.Dispose();
             img = replaced;
 

@@ -98,6 +98,18 @@ namespace ColorEffects.Tests
 		}
 
 		[Fact]
+		public void flipAloneMirrorsTheImage()
+		{
+			string dir;
+			using (var form = Ui.open(out dir))
+			{
+				var mirrored = (Bitmap)form.processTask(square(50, 20), new TaskSettings { flipH = true, flipV = false });
+				Assert.Equal(Color.Black.ToArgb(), mirrored.GetPixel(48, 1).ToArgb());
+				Assert.Equal(Color.White.ToArgb(), mirrored.GetPixel(1, 1).ToArgb());
+			}
+		}
+
+		[Fact]
 		public void colourAdjustmentsChangeEachPixel()
 		{
 			string dir;
