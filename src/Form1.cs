@@ -890,7 +890,7 @@ namespace ColorEffects
                 }
 
                 img.Dispose();
-                img = new Bitmap(bmp2);
+                img = (Bitmap)bmp2.Clone();
                 bmp2.Dispose();
 
 

@@ -103,9 +103,13 @@ namespace ColorEffects.Tests
 			string dir;
 			using (var form = Ui.open(out dir))
 			{
-				var mirrored = (Bitmap)form.processTask(square(50, 20), new TaskSettings { flipH = true, flipV = false });
-				Assert.Equal(Color.Black.ToArgb(), mirrored.GetPixel(48, 1).ToArgb());
-				Assert.Equal(Color.White.ToArgb(), mirrored.GetPixel(1, 1).ToArgb());
+				foreach (bool underlay in new[] { false, true })
+				{
+					Ui.get<CheckBox>(form, "checkBoxUnderlayEnabled").Checked = underlay;
+					var mirrored = (Bitmap)form.processTask(square(50, 20), new TaskSettings { flipH = true, flipV = false });
+					Assert.Equal(Color.Black.ToArgb(), mirrored.GetPixel(48, 1).ToArgb());
+					Assert.Equal(Color.White.ToArgb(), mirrored.GetPixel(1, 1).ToArgb());
+				}
 			}
 		}
 
