@@ -159,7 +159,7 @@ namespace ColorEffects
 		/// <summary>
 		/// 上下反転
 		/// </summary>
-		public bool flipV = true;
+		public bool flipV;
 		/// <summary>
 		/// 透かし画像の画像
 		/// </summary>
@@ -416,7 +416,7 @@ namespace ColorEffects
 			// The root must contain only elements, since a comment or text node throws
 			// InvalidCastException in this cast. Names match case-insensitively and unknown ones
 			// are skipped. Missing sections keep the constructor defaults, for example flipV stays
-			// true.
+			// false.
 			foreach (XmlElement elem in root.ChildNodes)
 			{
 				switch (elem.Name.ToLower())

@@ -122,6 +122,10 @@ namespace ColorEffects.Tests
 			read = TaskSettings.createFromFile(file);
 			Assert.Equal(new Size(640, 480), read.scalingSize);
 			Assert.Equal(80, read.jpegQuality);
+
+			// A file without a flip element leaves the image unflipped.
+			File.WriteAllText(file, "<settings/>");
+			Assert.False(TaskSettings.createFromFile(file).flipV);
 		}
 
 		[Fact]
