@@ -22,6 +22,7 @@ namespace ColorEffects
 
         private int totalCount = 0;
         private int completeCount = 0;
+        private Exception workerError = null;
 
         private List<BackgroundWorker> workers = new List<BackgroundWorker>();
 
@@ -317,6 +318,7 @@ namespace ColorEffects
                 // progress.
                 totalCount = listViewFiles.Items.Count;
                 completeCount = 0;
+                workerError = null;
 
                 TaskSettings task = createTaskSettings();
                 // validateTask throws with a user message, which the catch below shows. The
@@ -497,6 +499,12 @@ namespace ColorEffects
 
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // A worker that throws stops early. Its error is kept and shown at the end instead of
+            // the completion message.
+            if (e.Error != null)
+            {
+                workerError = e.Error;
+            }
 
             // すべてのワーカーが完了しているかチェック
             for (int i = 0; i < workers.Count; i++)
@@ -513,6 +521,10 @@ namespace ColorEffects
             if (e.Cancelled)
             {
                 MessageBox.Show("キャンセルしました。", Application.ProductName);
+            }
+            else if (workerError != null)
+            {
+                MessageBox.Show(workerError.Message, Application.ProductName);
             }
             else
             {

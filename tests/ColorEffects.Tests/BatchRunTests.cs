@@ -290,6 +290,13 @@ namespace ColorEffects.Tests
 
 				Assert.Equal(file, list.Items[0].SubItems[1].Text);
 				Assert.Equal("成功", list.Items[0].SubItems[2].Text);
+
+				// A listed file that is gone when its worker loads it ends the run with the error.
+				File.Delete(file);
+				var failed = Ui.answer("OK");
+				Ui.click(Ui.get<Button>(form, "buttonProcess"));
+				Ui.waitUntil(() => failed.form != null);
+				Assert.Contains("a.png", failed.text);
 			}
 		}
 
