@@ -880,12 +880,12 @@ namespace ColorEffects
 
             // The colour work runs after resizing, so it handles the smaller pixel count when
             // shrinking. replaceColor returns a new bitmap, which is used as it is.
-            Image replaced = replaceColor(img, pictureBoxOverlayColor.BackColor, task);
+            Image replaced = replaceColor(img, task.overlayColor, task);
             img.Dispose();
             img = replaced;
 
             // 背景色の敷設を行う
-            if (checkBoxUnderlayEnabled.Checked)
+            if (task.underlayEnabled)
             {
                 Bitmap bmp2 = new Bitmap(img.Width, img.Height);
                 // The resolution is copied, where img has one, so the DPI saved with the file stays
@@ -897,7 +897,7 @@ namespace ColorEffects
 
                 using (Graphics g = Graphics.FromImage(bmp2))
                 {
-                    g.Clear(pictureBoxUnderlayColor.BackColor);
+                    g.Clear(task.underlayColor);
                     g.DrawImageUnscaled(img, 0, 0);
                 }
 

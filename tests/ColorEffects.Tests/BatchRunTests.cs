@@ -105,8 +105,7 @@ namespace ColorEffects.Tests
 			{
 				foreach (bool underlay in new[] { false, true })
 				{
-					Ui.get<CheckBox>(form, "checkBoxUnderlayEnabled").Checked = underlay;
-					var mirrored = (Bitmap)form.processTask(square(50, 20), new TaskSettings { flipH = true, flipV = false });
+					var mirrored = (Bitmap)form.processTask(square(50, 20), new TaskSettings { flipH = true, flipV = false, underlayEnabled = underlay });
 					Assert.Equal(Color.Black.ToArgb(), mirrored.GetPixel(48, 1).ToArgb());
 					Assert.Equal(Color.White.ToArgb(), mirrored.GetPixel(1, 1).ToArgb());
 				}
@@ -142,8 +141,7 @@ namespace ColorEffects.Tests
 
 				near(Color.FromArgb(131, 200, 100, 50), pixel(form, new TaskSettings { flipV = false, luminanceAlpha = true }, orange));
 				Assert.Equal(0, pixel(form, new TaskSettings { flipV = false, invertAlpha = true }, orange).A);
-				Ui.get<PictureBox>(form, "pictureBoxOverlayColor").BackColor = Color.Lime;
-				near(Color.Lime, pixel(form, new TaskSettings { flipV = false, overlayEnabled = true }, orange));
+				near(Color.Lime, pixel(form, new TaskSettings { flipV = false, overlayEnabled = true, overlayColor = Color.Lime }, orange));
 
 				var twoTones = new Bitmap(4, 1);
 				twoTones.SetPixel(0, 0, Color.FromArgb(40, 40, 40));
@@ -162,9 +160,13 @@ namespace ColorEffects.Tests
 			string dir;
 			using (var form = Ui.open(out dir))
 			{
-				Ui.get<CheckBox>(form, "checkBoxUnderlayEnabled").Checked = true;
+				var underlay = Ui.get<CheckBox>(form, "checkBoxUnderlayEnabled");
+				underlay.Checked = true;
 				Ui.get<PictureBox>(form, "pictureBoxUnderlayColor").BackColor = Color.Lime;
-				Assert.Equal(Color.Lime.ToArgb(), pixel(form, new TaskSettings { flipV = false }, Color.Transparent).ToArgb());
+				var task = (TaskSettings)Ui.call(form, "createTaskSettings");
+				// Turning the option off while a batch runs leaves the settings that it took alone.
+				underlay.Checked = false;
+				Assert.Equal(Color.Lime.ToArgb(), pixel(form, task, Color.Transparent).ToArgb());
 			}
 		}
 
