@@ -660,6 +660,7 @@ namespace ColorEffects
                 ImageFormat imf = detectImageFormat((Bitmap)sourceImage);
 
                 string status = "";
+                Image sendImage = null;
 
                 string destFileName;
                 if (fileExt == "")
@@ -684,7 +685,7 @@ namespace ColorEffects
                 try
                 {
 
-                Image sendImage = processTask(sourceImage, task);
+                sendImage = processTask(sourceImage, task);
                 sourceImage.Dispose();
 
                 // 保存先のディレクトリを決定する
@@ -762,6 +763,10 @@ namespace ColorEffects
                     if (sourceImage != null)
                     {
                         sourceImage.Dispose();
+                    }
+                    if (sendImage != null)
+                    {
+                        sendImage.Dispose();
                     }
                 }
 
