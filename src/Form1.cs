@@ -232,6 +232,7 @@ namespace ColorEffects
             // padding.
             byte[] buf = new byte[srcBmpData.Stride * srcBmpData.Height];
             Marshal.Copy(srcBmpData.Scan0, buf, 0, buf.Length);
+            bmp.UnlockBits(srcBmpData);
 
             return buf;
         }
