@@ -778,9 +778,9 @@ namespace ColorEffects
                 }));
 
                 // 進捗度更新
-                completeCount++;
+                System.Threading.Interlocked.Increment(ref completeCount);
                 // Example: 3 of 8 files done gives floor(37.5) = 37%. completeCount is incremented
-                // by every worker.
+                // by every worker, so the increment is atomic.
                 progressPercentage = (int)System.Math.Floor((double)completeCount / (double)totalCount * 100.0);
                 worker.ReportProgress(progressPercentage);
             }
