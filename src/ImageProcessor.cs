@@ -133,7 +133,7 @@ namespace ColorEffects
 				n[lum[i]]++;
 				sum += lum[i];
 			}
-			m = sum / arrayLength;
+			m = (double)sum / arrayLength;
 
 			for (i = 0; i < 256; i++)
 			{
