@@ -1752,12 +1752,13 @@ namespace ColorEffects
                 previewWindow.setPreviewImage(_img, true);
             }
 
+            Image origImg = null;
             try
             {
 
                 // A copy is processed, because processTask disposes the image it is given and the
                 // preview window's original must survive.
-                Image origImg = new Bitmap(previewWindow.image);
+                origImg = new Bitmap(previewWindow.image);
 
                 TaskSettings task = createTaskSettings();
 
@@ -1852,6 +1853,10 @@ namespace ColorEffects
 
             }
             catch (System.Exception ex) {
+                if (origImg != null)
+                {
+                    origImg.Dispose();
+                }
                 MessageBox.Show(ex.Message);
             }
         }
