@@ -1824,7 +1824,7 @@ namespace ColorEffects
                     scalePreview = 1;
                 }
                 // 大きすぎたら指定サイズに収まるまで縮小する
-                else if (Math.Abs(resizedWidth - maxWidth) > Math.Abs(resizedHeight - maxHeight))
+                else if (resizedWidth - maxWidth > resizedHeight - maxHeight)
                 {
                     scalePreview = (double)maxWidth / resizedWidth;
                 }
