@@ -1112,10 +1112,14 @@ namespace ColorEffects
                 {
 
                     // 画像サイズを取得
-                    FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read);
-                    int width = System.Drawing.Image.FromStream(fs).Width;
-                    int height = System.Drawing.Image.FromStream(fs).Height;
-                    fs.Close();
+                    int width;
+                    int height;
+                    using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
+                    using (Image _img = System.Drawing.Image.FromStream(fs))
+                    {
+                        width = _img.Width;
+                        height = _img.Height;
+                    }
 
                     ListViewItem item = new ListViewItem(Path.GetFileName(filePath));
                     item.ToolTipText = filePath;
