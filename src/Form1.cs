@@ -2020,7 +2020,11 @@ namespace ColorEffects
             Image _img = System.Drawing.Image.FromFile(filePath);
 
             // The loaded file stays open while the image is shown, because FromFile keeps the
-            // handle.
+            // handle. The previous image is disposed, releasing its file.
+            if (pictureBoxWatermark.Image != null)
+            {
+                pictureBoxWatermark.Image.Dispose();
+            }
             pictureBoxWatermark.Image = _img;
             textBoxWatermarkPath.Text = filePath;
             realtimePreview();
