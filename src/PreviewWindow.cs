@@ -69,7 +69,12 @@ namespace ColorEffects
 			}else{
 				resizedImg = new Bitmap(img);
 			}
+			// The previous preview is disposed, except the registered copy in image, which each
+			// update copies again. That copy is disposed when another one is registered.
+			Image previous = pictureBox1.Image;
 			pictureBox1.Image = resizedImg;
+			if (previous != null && previous != image)
+				previous.Dispose();
 			
 			// image holds the preview-size copy, while originalWidth and originalHeight keep the
 			// source size. When register is false, the previous values stay.
@@ -77,6 +82,8 @@ namespace ColorEffects
 			{
 				originalWidth = widthOriginal;
 				originalHeight = heightOriginal;
+				if (image != null)
+					image.Dispose();
 				image = resizedImg;
 			}
 
