@@ -13,23 +13,25 @@ namespace ColorEffects
 		/// <returns>選ばれた画像のパス。キャンセルされたときは空の配列</returns>
 		public static string[] openImageFiles()
 		{
-			var fileDialog = new OpenFileDialog();
-			
-			fileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-			fileDialog.Filter = "画像ファイル(*.jpg;*.jpeg;*.png;*.bmp;*.tiff;*.tif)|*.jpg;*.jpeg;*.png;*.bmp;*.tiff;*.tif|すべてのファイル(*.*)|*.*";
-			fileDialog.FilterIndex = 0;
-			fileDialog.Multiselect = true;
-			fileDialog.Title = "ファイルを選択してください";
-			fileDialog.RestoreDirectory = true;
-
-			// Multiselect must be on for FileNames to hold more than one path. Cancel returns an
-			// empty array, never null, so callers can loop without a check.
-			if (fileDialog.ShowDialog() == DialogResult.OK)
+			using (var fileDialog = new OpenFileDialog())
 			{
-				return fileDialog.FileNames;
+			
+				fileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+				fileDialog.Filter = "画像ファイル(*.jpg;*.jpeg;*.png;*.bmp;*.tiff;*.tif)|*.jpg;*.jpeg;*.png;*.bmp;*.tiff;*.tif|すべてのファイル(*.*)|*.*";
+				fileDialog.FilterIndex = 0;
+				fileDialog.Multiselect = true;
+				fileDialog.Title = "ファイルを選択してください";
+				fileDialog.RestoreDirectory = true;
+
+				// Multiselect must be on for FileNames to hold more than one path. Cancel returns an
+				// empty array, never null, so callers can loop without a check.
+				if (fileDialog.ShowDialog() == DialogResult.OK)
+				{
+					return fileDialog.FileNames;
+				}
+				else
+					return Enumerable.Empty<String>().ToArray();
 			}
-			else
-				return Enumerable.Empty<String>().ToArray();
 		}
 		
 		/// <summary>
@@ -38,21 +40,23 @@ namespace ColorEffects
 		/// <returns>選ばれた画像のパス。キャンセルされたときは空文字列</returns>
 		public static string openImageFile()
 		{
-			var fileDialog = new OpenFileDialog();
-			
-			fileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-			fileDialog.Filter = "画像ファイル(*.jpg;*.jpeg;*.png;*.bmp;*.tiff;*.tif)|*.jpg;*.jpeg;*.png;*.bmp;*.tiff;*.tif|すべてのファイル(*.*)|*.*";
-			fileDialog.FilterIndex = 0;
-			fileDialog.Title = "ファイルを選択してください";
-			fileDialog.RestoreDirectory = true;
-			
-			// Cancel returns string.Empty, not null, so callers should test for the empty string.
-			if (fileDialog.ShowDialog() == DialogResult.OK)
+			using (var fileDialog = new OpenFileDialog())
 			{
-				return fileDialog.FileName;
+			
+				fileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+				fileDialog.Filter = "画像ファイル(*.jpg;*.jpeg;*.png;*.bmp;*.tiff;*.tif)|*.jpg;*.jpeg;*.png;*.bmp;*.tiff;*.tif|すべてのファイル(*.*)|*.*";
+				fileDialog.FilterIndex = 0;
+				fileDialog.Title = "ファイルを選択してください";
+				fileDialog.RestoreDirectory = true;
+			
+				// Cancel returns string.Empty, not null, so callers should test for the empty string.
+				if (fileDialog.ShowDialog() == DialogResult.OK)
+				{
+					return fileDialog.FileName;
+				}
+				else
+					return string.Empty;
 			}
-			else
-				return string.Empty;
 		}
 		
 		/// <summary>
