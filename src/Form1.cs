@@ -1413,8 +1413,8 @@ namespace ColorEffects
             // ウォーターマークの設定
             if (pictureBoxWatermark.Image != null) {
 
-                // The task holds a reference to the picture box image, not a copy. All workers
-                // draw from this one image.
+                // The task holds a reference to the picture box image, not a copy. Each batch
+                // worker gets a TaskSettings.Clone, which holds its own copy of the image.
                 task.watermarkImage = pictureBoxWatermark.Image;
                 task.watermarkPath = textBoxWatermarkPath.Text;
 
