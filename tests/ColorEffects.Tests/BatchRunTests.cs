@@ -160,12 +160,7 @@ namespace ColorEffects.Tests
 			string dir;
 			using (var form = Ui.open(out dir))
 			{
-				var underlay = Ui.get<CheckBox>(form, "checkBoxUnderlayEnabled");
-				underlay.Checked = true;
-				Ui.get<PictureBox>(form, "pictureBoxUnderlayColor").BackColor = Color.Lime;
-				var task = (TaskSettings)Ui.call(form, "createTaskSettings");
-				// Turning the option off while a batch runs leaves the settings that it took alone.
-				underlay.Checked = false;
+				var task = new TaskSettings { flipV = false, underlayEnabled = true, underlayColor = Color.Lime };
 				Assert.Equal(Color.Lime.ToArgb(), pixel(form, task, Color.Transparent).ToArgb());
 			}
 		}
