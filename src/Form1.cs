@@ -781,7 +781,7 @@ namespace ColorEffects
                 System.Threading.Interlocked.Increment(ref completeCount);
                 // Example: 3 of 8 files done gives floor(37.5) = 37%. completeCount is incremented
                 // by every worker, so the increment is atomic.
-                progressPercentage = (int)System.Math.Floor((double)completeCount / (double)totalCount * 100.0);
+                progressPercentage = (int)System.Math.Floor((double)completeCount / totalCount * 100.0);
                 worker.ReportProgress(progressPercentage);
             }
         }
@@ -871,8 +871,8 @@ namespace ColorEffects
                 }
                 else
                 {
-                    destW = (int)Math.Round((double)img.Width * scaleW);
-                    destH = (int)Math.Round((double)img.Height * scaleH);
+                    destW = (int)Math.Round(img.Width * scaleW);
+                    destH = (int)Math.Round(img.Height * scaleH);
                 }
 
                 // When both scales are 1, no resize is done and the bitmap passes through
@@ -1869,7 +1869,7 @@ namespace ColorEffects
         {
             // Slider 0 to 100 maps to gamma t² / 10000 * 9.99. Example: 50 gives 2.4975, and 100
             // gives 9.99.
-            decimal percent = (decimal)(Math.Pow((double)trackBarGamma.Value, 2.0) / 10000.0 * 9.99);
+            decimal percent = (decimal)(Math.Pow(trackBarGamma.Value, 2.0) / 10000.0 * 9.99);
             // Values below the box minimum of 0.01 are raised to the minimum instead of throwing.
             if (percent < numericUpDownGamma.Minimum)
             {
@@ -2281,12 +2281,12 @@ namespace ColorEffects
             numericUpDownS.Value = (decimal)(task.colorS * 100);
             numericUpDownV.Value = (decimal)(task.colorV * 100);
             
-            numericUpDownR.Value = (decimal)task.colorR;
-            numericUpDownG.Value = (decimal)task.colorG;
-            numericUpDownB.Value = (decimal)task.colorB;
+            numericUpDownR.Value = task.colorR;
+            numericUpDownG.Value = task.colorG;
+            numericUpDownB.Value = task.colorB;
 
             numericUpDownGamma.Value = (decimal)task.gamma;
-            numericUpDownContrast.Value = (decimal)task.contrast;
+            numericUpDownContrast.Value = task.contrast;
             checkBoxInvertColor.Checked = task.invertColor;
             checkBoxGrayScale.Checked = task.grayScale;
             checkBoxBinalize.Checked = task.binalize;
@@ -2313,8 +2313,8 @@ namespace ColorEffects
             else
             {
                 comboBoxUnit.SelectedIndex = 0;
-                numericUpDownResizeWidth.Value = (decimal)(task.scalingSize.Width);
-                numericUpDownResizeHeight.Value = (decimal)(task.scalingSize.Height);
+                numericUpDownResizeWidth.Value = task.scalingSize.Width;
+                numericUpDownResizeHeight.Value = task.scalingSize.Height;
             }
 
             checkBoxWithinSize.Checked = (task.resizeMode == ResizeMode.ZOOM) ? true : false;

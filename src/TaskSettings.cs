@@ -411,7 +411,7 @@ namespace ColorEffects
 			// Load throws on a missing file or malformed XML, and nothing is caught here.
 			XmlDocument xml = new XmlDocument();
 			xml.Load(filePath);
-			var root = (XmlElement)xml.DocumentElement;
+			var root = xml.DocumentElement;
 
 			// The root must contain only elements, since a comment or text node throws
 			// InvalidCastException in this cast. Names match case-insensitively and unknown ones
