@@ -76,9 +76,6 @@ namespace ColorEffects
                 
                 alpha = buf[i + 3];
 
-                // 明度を求める
-                ColorSystem.rgb2Luminance(red, green, blue);
-
                 // HSV調整を行う
                 List<double> hsvList = ColorSystem.rgb2hsv(red, green, blue);
                 // The hue offset is in degrees (-180 to 180). The saturation and value offsets
@@ -1353,11 +1350,7 @@ namespace ColorEffects
             }
 
             // リサイズの設定
-            if (checkBoxResizeEnabled.Checked) {
-                task.resizeEnabled = true;
-            } else {
-                task.resizeEnabled = false;
-            }
+            task.resizeEnabled = checkBoxResizeEnabled.Checked;
             
                 
             // The unit is decided by the combo text, "%" or "px".
@@ -2317,7 +2310,7 @@ namespace ColorEffects
                 numericUpDownResizeHeight.Value = task.scalingSize.Height;
             }
 
-            checkBoxWithinSize.Checked = (task.resizeMode == ResizeMode.ZOOM) ? true : false;
+            checkBoxWithinSize.Checked = task.resizeMode == ResizeMode.ZOOM;
             checkBoxShrinkOnly.Checked = task.shrinkOnly;
             
 
@@ -2437,7 +2430,7 @@ namespace ColorEffects
         {
             // With "same folder" the destination box is greyed out, since each file saves beside
             // its source.
-            textBoxDest.Enabled = checkBoxSameFolder.Checked ? false : true;
+            textBoxDest.Enabled = !checkBoxSameFolder.Checked;
         }
 }
 }
