@@ -1533,7 +1533,7 @@ namespace ColorEffects
             // Example: gamma 1.0 gives sqrt(10) * 10 = 31.6, so 32. Gamma 9.99 gives about 100.
             int value = (int)Math.Round((Math.Sqrt((double)numericUpDownGamma.Value * 10) * 10));
             // At the smallest gamma the slider is pinned to 0.
-            if (numericUpDownGamma.Value <= 0.01m)
+            if (numericUpDownGamma.Value <= numericUpDownGamma.Minimum)
             {
                 value = 0;
             }
