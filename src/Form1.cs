@@ -165,11 +165,11 @@ namespace ColorEffects
                 {
                     // Pixels at or below the threshold count as dark. They become black, or the
                     // overlay colour when overlay is on. Everything else becomes white.
-                    bool over = luminances[i] <= threshold;
+                    bool dark = luminances[i] <= threshold;
 
                     if (task.overlayEnabled)
                     {
-                        if (over)
+                        if (dark)
                         {
                             buf[i * 4 + 0] = task.overlayColor.B;
                             buf[i * 4 + 1] = task.overlayColor.G;
@@ -187,7 +187,7 @@ namespace ColorEffects
                     else {
                         for (int j = 0; j < 3; j++)
                         {
-                            buf[i * 4 + j] = over ? (byte)0 : (byte)255;
+                            buf[i * 4 + j] = dark ? (byte)0 : (byte)255;
                         }
                     }
 
@@ -196,7 +196,7 @@ namespace ColorEffects
                     // earlier alpha.
                     if (task.luminanceAlpha)
                     {
-                        buf[i * 4 + 3] = over ? (byte)255 : (byte)0;
+                        buf[i * 4 + 3] = dark ? (byte)255 : (byte)0;
                     }
                     else
                     {
@@ -1862,9 +1862,9 @@ namespace ColorEffects
         {
             // Slider 0 to 100 maps to gamma t² / 10000 * 9.99. Example: 50 gives 2.4975, and 100
             // gives 9.99.
-            decimal percent = (decimal)(Math.Pow(trackBarGamma.Value, 2.0) / 10000.0 * 9.99);
+            decimal gamma = (decimal)(Math.Pow(trackBarGamma.Value, 2.0) / 10000.0 * 9.99);
             // Values below the box minimum of 0.01 are raised to the minimum instead of throwing.
-            if (percent < numericUpDownGamma.Minimum)
+            if (gamma < numericUpDownGamma.Minimum)
             {
                 numericUpDownGamma.Value = numericUpDownGamma.Minimum;
                 return;
@@ -1878,7 +1878,7 @@ namespace ColorEffects
             }
             else
             {
-                numericUpDownGamma.Value = percent;
+                numericUpDownGamma.Value = gamma;
             }
         }
 

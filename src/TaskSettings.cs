@@ -585,8 +585,8 @@ namespace ColorEffects
 						// GetElementsByTagName searches all descendants and matches case exactly.
 						// offset, resize and ratio must be present, or these lines throw
 						// NullReferenceException.
-						var rszEelm=(XmlElement)childElem.GetElementsByTagName("resize")[0];
-						var wkRtoElem=(XmlElement)rszEelm.GetElementsByTagName("ratio")[0];
+						var rszElem=(XmlElement)childElem.GetElementsByTagName("resize")[0];
+						var wkRtoElem=(XmlElement)rszElem.GetElementsByTagName("ratio")[0];
 						task.watermarkScalingRatio = double.Parse(wkRtoElem.GetAttribute("horizontal"));
 						break;
 				}
