@@ -117,7 +117,7 @@ namespace ColorEffects
             this.label7 = new System.Windows.Forms.Label();
             this.numericUpDownR = new System.Windows.Forms.NumericUpDown();
             this.trackBarR = new System.Windows.Forms.TrackBar();
-            this.tabPageAspectRatio = new System.Windows.Forms.TabPage();
+            this.tabPageResize = new System.Windows.Forms.TabPage();
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.groupBox7 = new System.Windows.Forms.GroupBox();
             this.checkBoxFlipX = new System.Windows.Forms.CheckBox();
@@ -194,7 +194,7 @@ namespace ColorEffects
             ((System.ComponentModel.ISupportInitialize)(this.trackBarG)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownR)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBarR)).BeginInit();
-            this.tabPageAspectRatio.SuspendLayout();
+            this.tabPageResize.SuspendLayout();
             this.tabPage2.SuspendLayout();
             this.groupBox7.SuspendLayout();
             this.groupBox6.SuspendLayout();
@@ -725,7 +725,7 @@ namespace ColorEffects
             this.tabControl1.Controls.Add(this.tabPage4);
             this.tabControl1.Controls.Add(this.tabPage1);
             this.tabControl1.Controls.Add(this.tabPage5);
-            this.tabControl1.Controls.Add(this.tabPageAspectRatio);
+            this.tabControl1.Controls.Add(this.tabPageResize);
             this.tabControl1.Controls.Add(this.tabPage2);
             this.tabControl1.Controls.Add(this.tabPage3);
             this.tabControl1.Location = new System.Drawing.Point(441, 12);
@@ -1281,17 +1281,17 @@ namespace ColorEffects
             this.trackBarR.TickFrequency = 10;
             this.trackBarR.Scroll += new System.EventHandler(this.trackBarR_Scroll);
             // 
-            // tabPageAspectRatio
+            // tabPageResize
             // 
-            this.tabPageAspectRatio.Controls.Add(this.groupBoxResize);
-            this.tabPageAspectRatio.Controls.Add(this.checkBoxResizeEnabled);
-            this.tabPageAspectRatio.Location = new System.Drawing.Point(4, 22);
-            this.tabPageAspectRatio.Name = "tabPageAspectRatio";
-            this.tabPageAspectRatio.Padding = new System.Windows.Forms.Padding(10);
-            this.tabPageAspectRatio.Size = new System.Drawing.Size(377, 483);
-            this.tabPageAspectRatio.TabIndex = 1;
-            this.tabPageAspectRatio.Text = "サイズ";
-            this.tabPageAspectRatio.UseVisualStyleBackColor = true;
+            this.tabPageResize.Controls.Add(this.groupBoxResize);
+            this.tabPageResize.Controls.Add(this.checkBoxResizeEnabled);
+            this.tabPageResize.Location = new System.Drawing.Point(4, 22);
+            this.tabPageResize.Name = "tabPageResize";
+            this.tabPageResize.Padding = new System.Windows.Forms.Padding(10);
+            this.tabPageResize.Size = new System.Drawing.Size(377, 483);
+            this.tabPageResize.TabIndex = 1;
+            this.tabPageResize.Text = "サイズ";
+            this.tabPageResize.UseVisualStyleBackColor = true;
             // 
             // tabPage2
             // 
@@ -1850,8 +1850,8 @@ namespace ColorEffects
             ((System.ComponentModel.ISupportInitialize)(this.trackBarG)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownR)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBarR)).EndInit();
-            this.tabPageAspectRatio.ResumeLayout(false);
-            this.tabPageAspectRatio.PerformLayout();
+            this.tabPageResize.ResumeLayout(false);
+            this.tabPageResize.PerformLayout();
             this.tabPage2.ResumeLayout(false);
             this.groupBox7.ResumeLayout(false);
             this.groupBox7.PerformLayout();
@@ -1917,7 +1917,7 @@ namespace ColorEffects
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.PictureBox pictureBoxColorPreview;
         private System.Windows.Forms.PictureBox pictureBoxColorSample;
-        private System.Windows.Forms.TabPage tabPageAspectRatio;
+        private System.Windows.Forms.TabPage tabPageResize;
         private System.Windows.Forms.TrackBar trackBarS;
         private System.Windows.Forms.NumericUpDown numericUpDownV;
         private System.Windows.Forms.NumericUpDown numericUpDownS;
