@@ -47,8 +47,6 @@ namespace ColorEffects
             int height = img.Height;
 
             byte[] buf = bitmapToBytes((Bitmap)img);
-            int x = 0;
-            int y = 0;
 
             int blue, green, red, alpha;
 
@@ -146,15 +144,6 @@ namespace ColorEffects
                 buf[i + 1] = (byte)_green;
                 buf[i + 2] = (byte)_red;
                 buf[i + 3] = (byte)alpha;
-
-
-                // 最終行まで来たら一つ下の行へ移動
-                x++;
-                if (x >= width)
-                {
-                    x = 0;
-                    y++;
-                }
             }
 
             // 二値化
